@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class clickToShowBanner : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		x = (AdmobVNTIS ) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+	}
+	
+	private AdmobVNTIS  x; 
+	void OnMouseDown(){
+		x.showBanner();
+		// Shows 30% of screen size, e.g. 1920x1080 gives "576 324". Needs a GUIText.
+		guiText.text = 0.3 * Screen.width + " " + 0.3 * Screen.height; 
+	}
+}

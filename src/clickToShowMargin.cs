@@ -1,0 +1,16 @@
+using UnityEngine;
+
+
+public class clickToShowMargin : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		// Start throws unless the scene has AdmobVNTISObject with AdmobVNTIS.
+		x = (AdmobVNTIS ) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+	}
+	
+	private AdmobVNTIS  x; 
+	void OnMouseDown () {
+		x.setMargins(0.3f,0.3f);
+	}
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// Fires one bullet from shootpoint10 every 2 s while the static flag AI10.hit2 is set. The first
+/// shot comes 0.2 s after it is first set.
+/// </summary>
+public class shoot_enemy10 : MonoBehaviour 
+{
+	public Rigidbody bullet;
+	public float speed;
+	public GameObject point;
+	public float timer;
+	public GameObject muzzle;
+	public GameObject shootpoint;
+	
+	void Start () 
+	{
+		speed = 100;
+		timer = 0.2f;
+		muzzle=Resources.Load("burst2",typeof(GameObject))as GameObject;
+		// GameObject.Find returns the first object named "shootpoint10", so the name must be
+		// unique in the scene.
+		shootpoint = GameObject.Find("shootpoint10");
+	}
+	
+	void Update () 
+	{
+	if(AI10.hit2)
+	{
+			timer -= Time.deltaTime;
+		if(timer <= 0)
+		{
+			GameObject muzzleburst = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
+			Rigidbody instantiatedprojectile = Instantiate(bullet,shootpoint.transform.position,transform.rotation)as Rigidbody;
+			// Speed is 100 units/s along this object's forward, not the shootpoint's.
+			instantiatedprojectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
+			timer = 2f;
+		}
+	}
+				
+	}
+}

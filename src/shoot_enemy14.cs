@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class shoot_enemy14 : MonoBehaviour {
+	
+	public Rigidbody bullet; 
+	public float speed;
+	public GameObject point;
+	public float timer;
+	public GameObject muzzle;
+	public GameObject shootpoint;
+	
+	// Use this for initialization
+	void Start () {
+		speed=100;
+		timer=0.2f;
+		muzzle = (GameObject)Resources.Load("burst2",typeof(GameObject));
+		shootpoint=GameObject.Find("shootpoint14");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Fires only while the AI14 flag is set; the countdown pauses, and does not reset, when it
+		// clears.
+		if(AI14.hit2==true)
+		{timer=timer-Time.deltaTime;
+			if(timer<=0)
+			{
+			// Muzzle flash and bullet spawn at the same shootpoint, so the flash lines up with the
+			// projectile.
+			GameObject tempMuzzle = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
+			Rigidbody clone; 
+			clone = Instantiate (bullet, shootpoint.transform.position, transform.rotation)as Rigidbody;
+
+			// Local forward at speed 100 is turned into world space, so the bullet follows this
+			// turret's facing.
+			clone.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
+				// The first shot comes 0.2 seconds after targeting starts; later shots come every
+				// 2 seconds.
+				timer=2;
+				}
+		}
+	}
+}

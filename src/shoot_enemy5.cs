@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class shoot_enemy5 : MonoBehaviour
+{
+	
+	public Rigidbody bullet; 
+	public float speed;
+	public GameObject point;
+	public float timer;
+	public GameObject muzzle;
+	public GameObject shootpoint;
+	
+	// Use this for initialization
+	void Start () {
+		speed=100;
+		timer=0.2f;
+		muzzle = (GameObject)Resources.Load("burst2",typeof(GameObject));
+		shootpoint=GameObject.Find("shootpoint5");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Driven by AI5.hit1; the countdown pauses while that flag is false.
+		if(AI5.hit1==true)
+		{timer=timer-Time.deltaTime;
+			if(timer<=0)
+			{
+			GameObject tempMuzzle = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
+			Rigidbody clone; 
+			clone = Instantiate (bullet, shootpoint.transform.position,transform.rotation)as Rigidbody;
+
+			// Local forward at speed 100 is turned into world space, so the bullet follows this
+			// turret's facing.
+			clone.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
+				// The first shot comes 0.2 seconds after targeting starts; later shots come every
+				// 2 seconds.
+				timer=2;
+				}
+		}
+	}
+}
