@@ -54,7 +54,7 @@ public class Attacking : MonoBehaviour {
 										// One shot every 8 frames, about 7 per burst at 60 fps. It
 										// keeps firing below zero, since -8 % 8 is 0.
 										creater--;
-										if (creater%8==0 && !GameObject.Find ("GUI").GetComponent<PauseG> ().isPaused && !GameOver.isOver) {
+										if (creater%8==0 && !GameObject.Find ("GUI").GetComponent<PauseG> ().isPaused && !end.isover) {
 												transform.LookAt (GameObject.Find ("Player").transform.position);
 
 											// A Sound setting of 1 means muted.

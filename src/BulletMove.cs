@@ -32,7 +32,7 @@ public class BulletMove : MonoBehaviour {
 		void OnCollisionEnter (Collision col) {
 				if(col.gameObject.tag=="Player") { Debug.Log("sas");
 			Object.Instantiate(blood, transform.position, Quaternion.identity);
-			GameObject.Find ("PlayerHealthGUI").GetComponent<HealthManager>().ApplyDamage(5);
+			GameObject.Find ("Player").GetComponent<healthcontrol>().ApplyDamage(5);
 						
 					GameObject.Destroy(gameObject);
 				}

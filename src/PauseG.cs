@@ -78,7 +78,7 @@ public class PauseG : MonoBehaviour
 
 		// The pause button and menu are hidden while game over, mission complete or the quit
 		// dialog is showing, so only one overlay takes input.
-		if(!GameOver.isOver && !LevelComplete.isComplete && !InExitGameGUI.isQuit)
+		if(!end.isover && !LevelComplete.isComplete && !InExitGameGUI.isQuit)
 		{
 			if(!isPaused)
 			{

@@ -47,4 +47,8 @@ public class healthcontrol : MonoBehaviour
     {
         health = health - 10;
     }
+    public void ApplyDamage(int damage)
+    {
+        health = health - damage;
+    }
 }

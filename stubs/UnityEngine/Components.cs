@@ -1,0 +1,107 @@
+// Stand-in for Unity 4's built-in components and assets that the scripts touch. They only hold
+// state, which the host and tests read back; nothing is rendered, played or simulated.
+namespace UnityEngine
+{
+	public class Texture : Object
+	{
+	}
+
+	public class Texture2D : Texture
+	{
+	}
+
+	public class AudioClip : Object
+	{
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public bool mute;
+		public bool isPlaying;
+		public int oneShots;
+
+		public void Play()
+		{
+			isPlaying = true;
+		}
+
+		public void PlayOneShot(AudioClip clip)
+		{
+			oneShots++;
+		}
+	}
+
+	public class Animation : Behaviour
+	{
+		private string playing;
+
+		public void CrossFade(string animation)
+		{
+			playing = animation;
+		}
+
+		public bool Play(string animation)
+		{
+			playing = animation;
+			return true;
+		}
+
+		public bool IsPlaying(string name)
+		{
+			return playing == name;
+		}
+	}
+
+	public class Rigidbody : Component
+	{
+		public Vector3 velocity;
+		public Vector3 angularVelocity;
+
+		/// <summary>A unit mass pushed for one step: the force adds to velocity, its lever arm to the spin.</summary>
+		public void AddForceAtPosition(Vector3 force, Vector3 position)
+		{
+			velocity = velocity + force;
+			angularVelocity = angularVelocity + Vector3.Cross(position - transform.position, force);
+		}
+	}
+
+	public class Collider : Component
+	{
+	}
+
+	public class Collision
+	{
+		public readonly GameObject gameObject;
+
+		public Collision(GameObject other)
+		{
+			gameObject = other;
+		}
+	}
+
+	public class GUIText : Behaviour
+	{
+		public string text;
+	}
+
+	public class Camera : Behaviour
+	{
+		/// <summary>The enabled camera whose object is tagged "MainCamera".</summary>
+		public static Camera main
+		{
+			get
+			{
+				foreach (GameObject go in Host.scene)
+				{
+					Camera c = go.GetComponent<Camera>();
+					if (go.tag == "MainCamera" && go.activeInHierarchy && c != null && c.enabled)
+					{
+						return c;
+					}
+				}
+				return null;
+			}
+		}
+	}
+}
