@@ -48,6 +48,12 @@ public abstract class EngineTest : IDisposable
 		return Obj(name, x, y, z).AddComponent<T>();
 	}
 
+	/// <summary>That component of the active object of that name.</summary>
+	protected static T The<T>(string name) where T : Component
+	{
+		return GameObject.Find(name).GetComponent<T>();
+	}
+
 	/// <summary>Clicks the middle of a rect laid out for 1280x800, the screen's own size here.</summary>
 	protected static void ClickAt(Rect r)
 	{
