@@ -228,6 +228,22 @@ public class EnemyTests : EngineTest
 		}
 	}
 
+	/// <summary>Nine more hits make ten: the flag drops, the explosion shows at its point, the object goes after its delay and scores once.</summary>
+	private static void TenthHitExplodes(GameObject target, string message, Type script, Vector3 explosion, float delay, score s)
+	{
+		for (int i = 0; i < 9; i++)
+		{
+			target.SendMessage(message);
+		}
+		Host.Frame();
+		Assert.False((bool)Flag(script).GetValue(null));
+		Assert.Equal(explosion, Host.Objects.First(o => o.name == "explosion(Clone)").transform.position);
+		Host.Run(delay + 0.1f);
+		Assert.Null(GameObject.Find(target.name));
+		Assert.Equal(100, s.GameScore);
+		Assert.Equal(1, s.count);
+	}
+
 	[Fact]
 	public void ScriptedHelicopterDropsItsSoldiersAtTheThirdPointAndExplodesAtTheFifth()
 	{
@@ -290,17 +306,7 @@ public class EnemyTests : EngineTest
 		Assert.Equal(patrol, bullet.transform.position);
 		Host.Run(2f);
 		Assert.Equal(8, Count("burst1(Clone)"));
-		for (int i = 0; i < 9; i++)
-		{
-			heli.SendMessage("AnimateHit");
-		}
-		Host.Frame();
-		Assert.False((bool)Flag(script).GetValue(null));
-		Assert.Equal(new Vector3(0, 30, 150), Host.Objects.First(o => o.name == "explosion(Clone)").transform.position);
-		Host.Run(1.1f);
-		Assert.Null(GameObject.Find("heli"));
-		Assert.Equal(100, s.GameScore);
-		Assert.Equal(1, s.count);
+		TenthHitExplodes(heli, "AnimateHit", script, new Vector3(0, 30, 150), 1f, s);
 	}
 
 	[Fact]
@@ -358,17 +364,7 @@ public class EnemyTests : EngineTest
 		Assert.Equal(tank.transform.TransformDirection(new Vector3(0, 0, 100)), shell.GetComponent<Rigidbody>().velocity);
 		Host.Run(2f);
 		Assert.Equal(2, Count("shell(Clone)"));
-		for (int i = 0; i < 9; i++)
-		{
-			tank.SendMessage("HitByBullet");
-		}
-		Host.Frame();
-		Assert.False((bool)Flag(script).GetValue(null));
-		Assert.Equal(new Vector3(0, 3, 80), Host.Objects.First(o => o.name == "explosion(Clone)").transform.position);
-		Host.Run(2.1f);
-		Assert.Null(GameObject.Find("tank"));
-		Assert.Equal(100, s.GameScore);
-		Assert.Equal(1, s.count);
+		TenthHitExplodes(tank, "HitByBullet", script, new Vector3(0, 3, 80), 2f, s);
 	}
 
 	[Fact]

@@ -23,11 +23,7 @@ namespace UnityEngine
 				GameObject copy = c.gameObject.Copy(null);
 				return copy.components[c.gameObject.components.IndexOf(c)];
 			}
-			if (original is GameObject)
-			{
-				return ((GameObject)original).Copy(null);
-			}
-			return (Object)original.MemberwiseClone();
+			return ((GameObject)original).Copy(null);
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
@@ -258,7 +254,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return go.transform; } }
-		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
@@ -267,11 +262,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component
 		{
 			return go.GetComponent<T>();
-		}
-
-		public Component GetComponent(string type)
-		{
-			return go.GetComponent(type);
 		}
 
 		public T GetComponentInChildren<T>() where T : Component
