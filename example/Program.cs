@@ -40,6 +40,7 @@ public static class Program
 		Show("after Mission 1: the intro");
 
 		ClickOn(GameObject.Find("democam").GetComponent<demomov>().skip);
+		Show("after Skip: the HUD");
 		GameObject soldier = GameObject.Find("soldier");
 		for (int i = 0; i < 3; i++)
 		{
