@@ -36,16 +36,9 @@ public abstract class EngineTest : IDisposable
 		Assert.Empty(Host.Errors);
 	}
 
-	protected static GameObject Obj(string name, float x = 0, float y = 0, float z = 0)
-	{
-		GameObject go = new GameObject(name);
-		go.transform.position = new Vector3(x, y, z);
-		return go;
-	}
-
 	protected static T With<T>(string name, float x = 0, float y = 0, float z = 0) where T : Component
 	{
-		return Obj(name, x, y, z).AddComponent<T>();
+		return Scenes.Obj(name, x, y, z).AddComponent<T>();
 	}
 
 	/// <summary>That component of the active object of that name.</summary>
