@@ -97,7 +97,7 @@ public class end : MonoBehaviour
 			}
 			if(GUI.Button(menu,string.Empty,menubgr))
 			{
-				// Time.timeScale is not reset here, unlike Restart.
+				Time.timeScale = 1;
 				Application.LoadLevel("mainmenu");
 			}
 			if(GUI.Button(quit,string.Empty,quitbgr))

@@ -220,6 +220,7 @@ public class score : MonoBehaviour
 			compe = false;
 			if(GUI.Button(maintext,"",mainBGR))
 			{
+			Time.timeScale = 1;
 			Application.LoadLevel("mainmenu");
 			}
 			
@@ -230,6 +231,7 @@ public class score : MonoBehaviour
 			{
 				if(GUI.Button(next,"",nextBGR))
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel("l2");
 				}
 			}
@@ -238,6 +240,7 @@ public class score : MonoBehaviour
 			{
 				if(GUI.Button(next,"",nextBGR))
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel("l3");
 				}
 			}
@@ -246,6 +249,7 @@ public class score : MonoBehaviour
 			{
 				if(GUI.Button(next,"",nextBGR))
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel("l4");
 				}
 			}
@@ -254,6 +258,7 @@ public class score : MonoBehaviour
 			{
 				if(GUI.Button(next,"",nextBGR))
 				{	
+					Time.timeScale = 1;
 					Application.LoadLevel("mainmenu");
 				   }	
 			 }	
@@ -337,6 +342,7 @@ public class score : MonoBehaviour
 		
 		if(GUI.Button (menu,"",menuBGR))
 		{
+			Time.timeScale = 1;
 			Application.LoadLevel("mainmenu");
 			ismenu = false;
 			ispaused = false;

@@ -27,14 +27,19 @@ public class MissionTests : EngineTest
 		string[] levels = { "l1", "l2", "l3", "l4" };
 		int[] targets = { 600, 1200, 2000, 2500 };
 		string[] next = { "l2", "l3", "l4", "mainmenu" };
+		int[] seconds = { 100, 160, 250, 300 };
+		Host.Load("l1");
 		for (int i = 0; i < 4; i++)
 		{
-			Time.timeScale = 1;
-			score s = Start(levels[i]);
+			// Each level after the first is the one that Next loaded, running with no reset of the time scale here.
+			Host.Frame();
+			score s = The<score>("score");
+			Assert.Equal(levels[i], Application.loadedLevelName);
 			Assert.True(Drew("Score 0"));
 			Assert.True(Drew("Soldiers 0/" + targets[i] / 100));
 			s.GameScore = targets[i] + 100;
 			Host.Run(7f);
+			Assert.True(Drew("Time: " + (seconds[i] - 7)));
 			Assert.Equal(1f, Time.timeScale);
 			s.GameScore = targets[i];
 			Host.Run(5.9f);
@@ -46,6 +51,7 @@ public class MissionTests : EngineTest
 			ClickAndRun(s.next);
 			Assert.Equal(next[i], Application.loadedLevelName);
 		}
+		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(new[] { 1, 2, 3 }, new[] { "l2", "l3", "l4" }.Select(PlayerPrefs.GetInt));
 		Host.Load("levelselection");
 		Host.Frame();
@@ -60,6 +66,7 @@ public class MissionTests : EngineTest
 		Host.Run(6.1f);
 		ClickAndRun(s.maintext);
 		Assert.Equal("mainmenu", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -78,6 +85,7 @@ public class MissionTests : EngineTest
 		ClickAndRun(s.pause);
 		ClickAndRun(s.menu);
 		Assert.Equal("mainmenu", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -183,8 +191,11 @@ public class MissionTests : EngineTest
 	[Fact]
 	public void FailedScreenFreezesTheGameAndAsksForOneInterstitial()
 	{
-		Start("l2");
-		end.isover = true;
+		Scenes.Register();
+		Host.Load("l1");
+		Host.Frame();
+		ClickAndRun(The<demomov>("democam").skip);
+		The<healthcontrol>("Player").health = 0;
 		Host.Run(0.5f);
 		Assert.Equal(0f, Time.timeScale);
 		Assert.False(The<score>("score").enabled || The<time>("time").enabled || The<healthgui>("health").enabled || The<TouchController>("CF-fpp").enabled);
@@ -193,14 +204,22 @@ public class MissionTests : EngineTest
 		ClickAndRun(e.quit);
 		Host.Frame();
 		Assert.True(Drew("Do You Want To Exit?"));
+		ClickAndRun(e.yes);
+		Assert.Equal(1, Host.QuitRequests);
 		ClickAndRun(e.no);
 		Host.Frame();
 		Assert.False(Drew("Do You Want To Exit?"));
-		ClickAndRun(e.quit);
-		ClickAndRun(e.yes);
-		Assert.Equal(1, Host.QuitRequests);
 		ClickAndRun(e.menu);
 		Assert.Equal("mainmenu", Application.loadedLevelName);
+		// Back in by Play, Mission 1 and Skip: the mission runs.
+		Host.Frame();
+		ClickAndRun(The<mainmenu>("menu").play);
+		Host.Frame();
+		ClickAndRun(The<levelselection>("levels").level1);
+		Host.Frame();
+		ClickAndRun(The<demomov>("democam").skip);
+		Host.Run(3f);
+		Assert.True(Drew("Time: 97"));
 	}
 
 	[Fact]

@@ -43,19 +43,26 @@ public class ScreenTests : EngineTest
 	{
 		for (int mission = 1; mission <= 5; mission++)
 		{
-			Host.Builder(mission.ToString(), () => Pause());
+			// The quit dialog's Update sets the time scale to 1 each frame; a script after it stays paused.
+			Host.Builder(mission.ToString(), () => { Pause(); With<InExitGameGUI>("quit"); With<rotate>("turner"); });
 			Load(mission.ToString());
 			PauseG p = The<PauseG>("GUI");
 			GameObject controls = GameObject.Find("CF-FPP");
+			Transform turner = GameObject.Find("turner").transform;
 			ClickAndRun(p.pause_btnR);
 			Assert.Equal(0f, Time.timeScale);
 			Host.Frame();
 			Assert.False(controls.activeSelf);
 			Assert.True(Drew("Paused"));
 			Assert.Single(Host.Drawing, d => d.text != null && d.text.StartsWith("Mission: 0" + mission + " Objective"));
+			float heading = turner.TransformDirection(new Vector3(0, 0, 1)).x;
+			Host.Run(3f);
+			Assert.Equal(heading, turner.TransformDirection(new Vector3(0, 0, 1)).x);
 			ClickAndRun(p.resumeR);
 			Assert.True(controls.activeSelf);
 			Assert.Equal(1f, Time.timeScale);
+			Host.Run(3f);
+			Assert.NotEqual(heading, turner.TransformDirection(new Vector3(0, 0, 1)).x);
 		}
 		ClickAndRun(The<PauseG>("GUI").pause_btnR);
 		ClickAndRun(The<PauseG>("GUI").restartR);

@@ -51,6 +51,7 @@ namespace UnityEngine
 			Input.down.Clear();
 			Time.timeScale = 1f;
 			Time.time = 0f;
+			Time.deltaTime = 0f;
 			Time.frameCount = 0;
 			Application.level = 0;
 			Application.levelName = "";
@@ -113,7 +114,7 @@ namespace UnityEngine
 		/// <summary>One frame: Start where due, Update, OnGUI once, the Destroys due, then a requested level.</summary>
 		public static void Frame(float seconds = 1 / 60f)
 		{
-			Time.frameSeconds = seconds;
+			Time.deltaTime = seconds * Time.timeScale;
 			Time.frameCount++;
 			Time.time += Time.deltaTime;
 			click = nextClick;

@@ -7,12 +7,14 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		internal static float frameSeconds;
 		internal static float time;
 		internal static int frameCount;
 
-		/// <summary>The frame's seconds times timeScale, so 0 while paused.</summary>
-		public static float deltaTime { get { return frameSeconds * timeScale; } }
+		/// <summary>
+		/// The frame's seconds times timeScale as it stood when the frame began, so 0 while paused;
+		/// a change of timeScale takes effect from the next frame.
+		/// </summary>
+		public static float deltaTime { get; internal set; }
 
 		/// <summary>Keeps its value across level loads, as in Unity.</summary>
 		public static float timeScale = 1f;
