@@ -87,8 +87,9 @@ public class AIKitTests : EngineTest
 		GameObject other = Scenes.Obj("bullet2");
 		other.AddComponent<BulletMove>();
 		Host.Run(0.5f);
-		Assert.Equal(50f, bullet.transform.position.x, 1f);
-		Assert.Equal(10f, bullet.transform.position.z, 1f);
+		// 30 frames of up to 0.1 random sideways jitter each.
+		Assert.Equal(50f, bullet.transform.position.x, 2f);
+		Assert.Equal(10f, bullet.transform.position.z, 2f);
 		other.SendMessage("OnCollisionEnter", new Collision(Scenes.Obj("wall")));
 		bullet.SendMessage("OnCollisionEnter", new Collision(player));
 		Host.Frame();
