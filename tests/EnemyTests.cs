@@ -7,12 +7,6 @@ using Xunit;
 /// <summary>Jobs 8 to 13: foot soldiers, their fire, helicopters, tanks, spawning and effects.</summary>
 public class EnemyTests : EngineTest
 {
-	private static GameObject Add(GameObject go, Type script)
-	{
-		typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(go, null);
-		return go;
-	}
-
 	/// <summary>The one static hit flag that a script's shooter reads.</summary>
 	private static FieldInfo Flag(Type script)
 	{
@@ -127,9 +121,9 @@ public class EnemyTests : EngineTest
 			score s = Field();
 			GameObject soldier = Scenes.Obj("soldier", 0, 0, 300);
 			soldier.AddComponent<Animation>();
-			Add(soldier, (Type)row[0]);
+			Component ai = Add(soldier, (Type)row[0]);
 			Host.Frame();
-			((Type)row[0]).GetField("firstshoot1").SetValue(soldier.GetComponent(((Type)row[0]).Name), 2);
+			((Type)row[0]).GetField("firstshoot1").SetValue(ai, 2);
 			Host.Frame();
 			Assert.True(soldier.GetComponent<Animation>().IsPlaying((string)row[2]));
 			Host.Run(5f);
@@ -202,8 +196,7 @@ public class EnemyTests : EngineTest
 			GameObject point = Scenes.Obj((string)row[2] ?? "shootpoint4", 5, 2, 5);
 			GameObject shooter = Scenes.Obj("shooter", 1, 0, 1);
 			shooter.transform.LookAt(new Vector3(11, 0, 1));
-			Add(shooter, (Type)row[0]);
-			((Type)row[0]).GetField("bullet").SetValue(shooter.GetComponent(((Type)row[0]).Name), Host.Prefab("bullet").AddComponent<Rigidbody>());
+			((Type)row[0]).GetField("bullet").SetValue(Add(shooter, (Type)row[0]), Host.Prefab("bullet").AddComponent<Rigidbody>());
 			FieldInfo flag = Flag((Type)row[1]);
 			float first = (float)row[3];
 			Host.Run(3.5f);
@@ -287,10 +280,8 @@ public class EnemyTests : EngineTest
 		Scenes.Obj(explosion, 0, 30, 150);
 		GameObject heli = Scenes.Obj("heli", 0, 30, 100);
 		heli.AddComponent<Animation>();
-		Add(heli, script);
-		script.GetField("muzzle").SetValue(heli.GetComponent(script.Name), Host.Prefab("explosion"));
-		Add(heli, guns);
-		guns.GetField("bullet").SetValue(heli.GetComponent(guns.Name), Host.Prefab("bullet").AddComponent<Rigidbody>());
+		script.GetField("muzzle").SetValue(Add(heli, script), Host.Prefab("explosion"));
+		guns.GetField("bullet").SetValue(Add(heli, guns), Host.Prefab("bullet").AddComponent<Rigidbody>());
 		Host.Run(1f);
 		Vector3 patrol = heli.transform.position;
 		Assert.NotEqual(new Vector3(0, 30, 100), patrol);
@@ -347,10 +338,8 @@ public class EnemyTests : EngineTest
 		Scenes.Obj(shellPoint, 0, 2, 78);
 		Scenes.Obj(flashPoint, 0, 2, 77);
 		GameObject tank = Scenes.Obj("tank", 30, 0, 80);
-		Add(tank, script);
-		script.GetField("muzzle").SetValue(tank.GetComponent(script.Name), Host.Prefab("explosion"));
-		Add(tank, gun);
-		gun.GetField("bullet").SetValue(tank.GetComponent(gun.Name), Host.Prefab("shell").AddComponent<Rigidbody>());
+		script.GetField("muzzle").SetValue(Add(tank, script), Host.Prefab("explosion"));
+		gun.GetField("bullet").SetValue(Add(tank, gun), Host.Prefab("shell").AddComponent<Rigidbody>());
 		Host.Run(3f);
 		Assert.Equal(0, Count("shell(Clone)"));
 		tank.SendMessage("HitByBullet");

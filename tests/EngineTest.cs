@@ -41,6 +41,12 @@ public abstract class EngineTest : IDisposable
 		return Scenes.Obj(name, x, y, z).AddComponent<T>();
 	}
 
+	/// <summary>AddComponent for a script known only by its type.</summary>
+	protected static Component Add(GameObject go, Type script)
+	{
+		return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(go, null);
+	}
+
 	/// <summary>That component of the active object of that name.</summary>
 	protected static T The<T>(string name) where T : Component
 	{

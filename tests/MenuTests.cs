@@ -16,7 +16,7 @@ public class MenuTests : EngineTest
 	{
 		Host.Load("mainmenu");
 		Host.Frame();
-		ClickAndRun(GameObject.Find("menu").GetComponent<mainmenu>().play);
+		ClickAndRun(The<mainmenu>("menu").play);
 		Assert.Equal("levelselection", Application.loadedLevelName);
 	}
 
@@ -25,7 +25,7 @@ public class MenuTests : EngineTest
 	{
 		Host.Load("mainmenu");
 		Host.Frame();
-		mainmenu m = GameObject.Find("menu").GetComponent<mainmenu>();
+		mainmenu m = The<mainmenu>("menu");
 		Assert.True(m.banner.GetComponent<AdmobVNTIS>().bannerShown);
 		Assert.Equal(1, m.interstitial.GetComponent<AdmobVNTIS_Interstitial>().shown);
 		Assert.Equal(11, Host.Drawing.Count);
@@ -64,7 +64,7 @@ public class MenuTests : EngineTest
 		PlayerPrefs.SetInt("l4", 3);
 		Host.Load("levelselection");
 		Host.Frame();
-		levelselection s = GameObject.Find("levels").GetComponent<levelselection>();
+		levelselection s = The<levelselection>("levels");
 		Assert.True(Drew("Mission 2"));
 		Assert.False(Drew("Mission 3"));
 		Assert.True(Drew("Mission 4"));
@@ -74,7 +74,7 @@ public class MenuTests : EngineTest
 		Assert.Equal("l4", Application.loadedLevelName);
 		Host.Load("levelselection");
 		Host.Frame();
-		ClickAndRun(GameObject.Find("levels").GetComponent<levelselection>().back);
+		ClickAndRun(The<levelselection>("levels").back);
 		Assert.Equal("mainmenu", Application.loadedLevelName);
 	}
 
@@ -84,7 +84,7 @@ public class MenuTests : EngineTest
 		Host.Load("levelselection");
 		Host.Frame();
 		Assert.Equal(5, Host.Drawing.Count(d => d.kind == "Texture"));
-		ClickAndRun(GameObject.Find("levels").GetComponent<levelselection>().level1);
+		ClickAndRun(The<levelselection>("levels").level1);
 		Assert.Equal("l1", Application.loadedLevelName);
 	}
 
@@ -100,16 +100,16 @@ public class MenuTests : EngineTest
 		Scenes.Obj("soldier7");
 		Scenes.Obj("tank2");
 		Scenes.Obj(target, 50, 0, 50);
-		MonoBehaviour intro = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(Scenes.Obj(camera), null);
+		MonoBehaviour intro = (MonoBehaviour)Add(Scenes.Obj(camera), script);
 		script.GetField("skip").SetValue(intro, new Rect(1100, 700, 150, 60));
 		return intro;
 	}
 
-	private static bool Playable()
+	/// <summary>Whether each of the player's controls is on: HUD, timer, health, touch controller and weapons.</summary>
+	private static bool[] Controls()
 	{
-		return GameObject.Find("score").GetComponent<score>().enabled && GameObject.Find("time").GetComponent<time>().enabled
-			&& GameObject.Find("health").GetComponent<healthgui>().enabled && GameObject.Find("CF-fpp").GetComponent<TouchController>().enabled
-			&& GameObject.Find("Weapons").GetComponent<WeaponSystem>().enabled && GameObject.Find("M4").GetComponent<Weapon>().enabled;
+		return new[] { The<score>("score").enabled, The<time>("time").enabled, The<healthgui>("health").enabled,
+			The<TouchController>("CF-fpp").enabled, The<WeaponSystem>("Weapons").enabled, The<Weapon>("M4").enabled };
 	}
 
 	[Theory]
@@ -123,9 +123,7 @@ public class MenuTests : EngineTest
 		Host.Load("l2");
 		GameObject cam = GameObject.Find(camera);
 		Host.Frame();
-		Assert.False(GameObject.Find("score").GetComponent<score>().enabled || GameObject.Find("time").GetComponent<time>().enabled
-			|| GameObject.Find("health").GetComponent<healthgui>().enabled || GameObject.Find("CF-fpp").GetComponent<TouchController>().enabled
-			|| GameObject.Find("Weapons").GetComponent<WeaponSystem>().enabled || GameObject.Find("M4").GetComponent<Weapon>().enabled);
+		Assert.DoesNotContain(true, Controls());
 		Host.Run(1f);
 		Assert.Equal(5f, cam.transform.position.z, 0.2f);
 		float nearest = float.MaxValue;
@@ -136,7 +134,7 @@ public class MenuTests : EngineTest
 		}
 		Assert.False(cam.activeSelf);
 		Assert.True(nearest < 3);
-		Assert.True(Playable());
+		Assert.DoesNotContain(false, Controls());
 	}
 
 	[Fact]
@@ -145,8 +143,8 @@ public class MenuTests : EngineTest
 		Host.Builder("l2", () => Intro(typeof(cammov2), "hcam", "tank1"));
 		Host.Load("l2");
 		Host.Frame();
-		ClickAndRun(GameObject.Find("hcam").GetComponent<cammov2>().skip);
+		ClickAndRun(The<cammov2>("hcam").skip);
 		Assert.Null(GameObject.Find("hcam"));
-		Assert.True(Playable());
+		Assert.DoesNotContain(false, Controls());
 	}
 }
