@@ -70,12 +70,12 @@ public class AI1 : MonoBehaviour
 		{	
 			hit = true;
 			transform.LookAt(player.transform.position);
-			animation.Play("MFT_Fire_standing");
+			animation.CrossFade("MFT_Fire_standing");
 			
 			if (firstshoot>= 2 && firstshoot <= 4)
 			{
 				transform.LookAt(player.transform.position);
-				animation.Play("MFT_Fire_standing");
+				animation.CrossFade("MFT_Fire_standing");
 			}
 		}
 		

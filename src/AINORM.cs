@@ -58,14 +58,12 @@ public class AINORM : MonoBehaviour {
 		{
 			hit=true;
 			transform.LookAt(player.transform.position);
-            // Play restarts the clip each frame instead of blending it, unlike the CrossFade calls
-            // elsewhere.
-            animation.Play("Fire_standing");
+            animation.CrossFade("Fire_standing");
 			
 			if (firstshoot>=2 && firstshoot<=4)
 			{
 	            transform.LookAt(player.transform.position);
-	           	animation.Play("Fire_standing");
+	           	animation.CrossFade("Fire_standing");
 				
 			}
 		}

@@ -8,7 +8,7 @@ public class AdmobAdds : MonoBehaviour {
 	public string BannerID, InterstitialID;
 	
 	/// <summary>
-	/// Static so the static methods can reach them. Each instance's Start replaces them.
+	/// Static so the static methods can reach them. Each instance's Start destroys and replaces them.
 	/// </summary>
 	static BannerView bannerView;
 	
@@ -16,6 +16,9 @@ public class AdmobAdds : MonoBehaviour {
 	
 	void _LoadBanner() {
 		
+		if (bannerView != null) {
+			bannerView.Destroy ();
+		}
 		bannerView = new BannerView (BannerID, AdSize.SmartBanner, AdPosition.Top);
 
 		AdRequest ad = new AdRequest.Builder ().Build ();
@@ -24,6 +27,9 @@ public class AdmobAdds : MonoBehaviour {
 	}
 	void _LoadInterstitial() {
 		
+		if (interstitial != null) {
+			interstitial.Destroy ();
+		}
 		interstitial = new InterstitialAd (InterstitialID);
 		
 		AdRequest ad = new AdRequest.Builder ().Build ();
@@ -47,8 +53,9 @@ public class AdmobAdds : MonoBehaviour {
 		 
 
 		// Fires only once an interstitial has loaded. Load_Interstitial then requests another and
-		// shows.
+		// shows; the flag is cleared so that it shows once.
 		if (GameOver_Interstitial && interstitial.IsLoaded()) {
+			GameOver_Interstitial = false;
 			Load_Interstitial();
 		} 
 	}

@@ -214,6 +214,7 @@ public class LevelComplete : MonoBehaviour
 			
 			if(GUI.Button(MainMenuR,"Exit",MainMenu))
 			{
+				Time.timeScale = 1f;
 				Application.LoadLevel("MainMenu");
 			}
 

@@ -90,7 +90,7 @@ public class PauseG : MonoBehaviour
 			}
 			else
 			{
-                if (control.gameObject != null)
+                if (control != null)
                 {
                     control.SetActive(false);
                 }
@@ -103,7 +103,7 @@ public class PauseG : MonoBehaviour
 				{
                     // Reactivate only if the object was disabled, then restore time before
                     // clearing the flag.
-                    if (!control.gameObject.activeInHierarchy)
+                    if (control != null && !control.gameObject.activeInHierarchy)
                     {
                         control.SetActive(true);
                     }

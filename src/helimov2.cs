@@ -131,13 +131,13 @@ public class helimov2 : MonoBehaviour {
 		if (firstshoot >= 11 && firstshoot <= 15)
 		{									
 			hit = false;
-            // This branch runs every frame until the destroy lands 1 second later, spawning a
-            // muzzle instance each frame.
-            GameObject nm = Instantiate (muzzle,heliexp.transform.position,transform.rotation)as GameObject;
+            // This branch runs every frame until the destroy lands 1 second later.
 			Destroy (gameObject,1);
-			// toggle keeps the kill scored once: count plus 1 and GameScore plus 100.
+			// toggle keeps the explosion to one and the kill scored once: count plus 1 and
+			// GameScore plus 100.
 			if(toggle == true) 
 			{
+				GameObject nm = Instantiate (muzzle,heliexp.transform.position,transform.rotation)as GameObject;
 
 				score1.GetComponent<score>().count++;
 				score2.GetComponent<score>().GameScore += 100;

@@ -100,12 +100,12 @@ public class helimov3 : MonoBehaviour
 		if (firstshoot >= 11 && firstshoot <= 15)
 		{									
 			hit = false;
-			// The muzzle is spawned every frame until the destroy lands 1 second later; toggle
-			// keeps scoring to one award.
-			GameObject nm = Instantiate (muzzle,heliexp.transform.position,transform.rotation)as GameObject;
+			// This runs every frame until the destroy lands 1 second later; toggle keeps the
+			// explosion and the score to one.
 			Destroy (gameObject,1);
 			if(toggle == true) 
 			{
+				GameObject nm = Instantiate (muzzle,heliexp.transform.position,transform.rotation)as GameObject;
 				score1.GetComponent<score>().count++;
 				score2.GetComponent<score>().GameScore += 100;
 				toggle = false;

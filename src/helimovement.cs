@@ -22,6 +22,8 @@ public class helimovement : MonoBehaviour {
 
 	public GameObject cam,cam2;
 
+	private bool exploded;
+
     // Use this for initialization
     void Start()
 	{
@@ -85,10 +87,11 @@ public class helimovement : MonoBehaviour {
         {
             movetowards = 5;
         }
-        // Inside 2 units of point 5 the explosion spawns every frame until the destroy lands 1
-        // second later, and movement continues meanwhile.
-        if (distance5 < 2)
+        // Inside 2 units of point 5 it explodes once and is destroyed 1 second later; movement
+        // continues meanwhile.
+        if (distance5 < 2 && !exploded)
         {
+            exploded = true;
             GameObject nm = Instantiate(muzzle, heliexp.transform.position, transform.rotation) as GameObject;
             Destroy(gameObject, 1);
         }

@@ -57,13 +57,12 @@ public class tankAI1 : MonoBehaviour {
 		if(firstshoot>=11 && firstshoot<=20)
 		{
 			hit=false;
-			// A flash is spawned on every frame of that 2-second window, not just once.
-			Instantiate(muzzle,tankexp.transform.position,transform.rotation);
 			Destroy(this.gameObject, 2);
-			// The toggle makes sure the score is awarded only once, even though this block runs
-			// every frame.
+			// The toggle makes sure the explosion is spawned and the score is awarded only once,
+			// even though this block runs every frame.
 			if(toggle==true)
 			{
+				Instantiate(muzzle,tankexp.transform.position,transform.rotation);
 				score1.GetComponent<score>().count=score1.GetComponent<score>().count+1;
 				score2.GetComponent<score>().GameScore=score2.GetComponent<score>().GameScore+100;
 			toggle=false;

@@ -72,13 +72,13 @@ public class tankAI2 : MonoBehaviour {
 		{
 			hit = false;
 			
-			Instantiate(muzzle, tankexp.transform.position, transform.rotation); 
 			Destroy(gameObject, 2f);
 			
 			// Destroy is delayed by two seconds, so this branch runs on every frame until then;
-			// toggle keeps the kill and the 100 points to one award.
+			// toggle keeps the explosion, the kill and the 100 points to one award.
 			if (toggle == true)
 			{
+				Instantiate(muzzle, tankexp.transform.position, transform.rotation); 
 				score1.GetComponent<score>().count += 1;
 				score2.GetComponent<score>().GameScore = score2.GetComponent<score>().GameScore + 100;
 				toggle = false;

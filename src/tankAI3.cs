@@ -66,13 +66,13 @@ public class tankAI3 : MonoBehaviour {
 		{
 			hit = false;
 			
-			Instantiate(muzzle, tankexp.transform.position, transform.rotation); 
 			Destroy(gameObject, 2f);
 			
-			// Keeps the kill and the score to one award during the two seconds before Destroy
-			// takes effect.
+			// Keeps the explosion, the kill and the score to one award during the two seconds before
+			// Destroy takes effect.
 			if (toggle == true)
 			{
+				Instantiate(muzzle, tankexp.transform.position, transform.rotation); 
 				score1.GetComponent<score>().count += 1;
 				score2.GetComponent<score>().GameScore = score2.GetComponent<score>().GameScore + 100;
 				toggle = false;

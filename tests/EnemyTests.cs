@@ -105,7 +105,11 @@ public class EnemyTests : EngineTest
 			Host.Frame();
 			Assert.True(soldier.GetComponent<Animation>().IsPlaying((string)row[2]), script.Name);
 			Assert.False((bool)Flag(script).GetValue(null), script.Name);
-			Host.Run(5f);
+			// The death clip, once begun, is not stopped and begun again while the player is in range.
+			int starts = soldier.GetComponent<Animation>().starts;
+			Host.Run(0.4f);
+			Assert.Equal(starts, soldier.GetComponent<Animation>().starts);
+			Host.Run(4.6f);
 			Assert.Null(GameObject.Find("soldier"));
 			Assert.Equal(100, s.GameScore);
 			Assert.Equal(1, s.count);
@@ -221,7 +225,7 @@ public class EnemyTests : EngineTest
 		}
 	}
 
-	/// <summary>Nine more hits make ten: the flag drops, the explosion shows at its point, the object goes after its delay and scores once.</summary>
+	/// <summary>Nine more hits make ten: the flag drops, one explosion shows at its point, the object goes after its delay and scores once.</summary>
 	private static void TenthHitExplodes(GameObject target, string message, Type script, Vector3 explosion, float delay, score s)
 	{
 		for (int i = 0; i < 9; i++)
@@ -233,6 +237,7 @@ public class EnemyTests : EngineTest
 		Assert.Equal(explosion, Host.Objects.First(o => o.name == "explosion(Clone)").transform.position);
 		Host.Run(delay + 0.1f);
 		Assert.Null(GameObject.Find(target.name));
+		Assert.Equal(1, Count("explosion(Clone)"));
 		Assert.Equal(100, s.GameScore);
 		Assert.Equal(1, s.count);
 	}
@@ -263,7 +268,7 @@ public class EnemyTests : EngineTest
 		Assert.Equal(0, Count("explosion(Clone)"));
 		Host.Run(10f);
 		Assert.Null(GameObject.Find("heli"));
-		Assert.Equal(new Vector3(0, 25, 150), Host.Objects.First(o => o.name == "explosion(Clone)").transform.position);
+		Assert.Equal(new Vector3(0, 25, 150), Host.Objects.Single(o => o.name == "explosion(Clone)").transform.position);
 	}
 
 	[Theory]

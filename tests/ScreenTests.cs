@@ -75,6 +75,21 @@ public class ScreenTests : EngineTest
 	}
 
 	[Fact]
+	public void PauseAndResumeWorkWhereTheControlsGoByAnotherName()
+	{
+		Pause();
+		GameObject.Find("CF-FPP").name = "CF-fpp";
+		Host.Frame();
+		PauseG p = The<PauseG>("GUI");
+		ClickAndRun(p.pause_btnR);
+		Host.Frame();
+		Assert.True(Drew("Paused"));
+		ClickAndRun(p.resumeR);
+		Assert.False(p.isPaused);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
 	public void PauseMenuIsHiddenWhileFailedCompleteOrQuitting()
 	{
 		Host.Builder("1", () => Pause());
@@ -231,6 +246,8 @@ public class ScreenTests : EngineTest
 		ads.GameOver_Interstitial = true;
 		Host.Frame();
 		Assert.True(banner.shown);
+		Assert.Equal(1, interstitial.shows);
+		Host.Frame();
 		Assert.Equal(1, interstitial.shows);
 		AdmobAdds.Hide_Banner();
 		AdmobAdds.Hide_Interstitial();

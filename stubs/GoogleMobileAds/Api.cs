@@ -28,6 +28,7 @@ namespace GoogleMobileAds.Api
 		public readonly string adUnitId;
 		public int loads;
 		public bool shown;
+		public bool destroyed;
 
 		public BannerView(string adUnitId, AdSize size, AdPosition position)
 		{
@@ -48,6 +49,12 @@ namespace GoogleMobileAds.Api
 		public void Hide()
 		{
 			shown = false;
+		}
+
+		public void Destroy()
+		{
+			shown = false;
+			destroyed = true;
 		}
 	}
 

@@ -32,19 +32,37 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// Play stops every other clip, which starts again from its first frame when next asked for;
+	/// CrossFade blends and stops none. running holds the names of the clips not stopped, between
+	/// bars; starts counts the clips begun from their first frame.
+	/// </summary>
 	public class Animation : Behaviour
 	{
 		private string playing;
+		private string running = "|";
+		public int starts;
 
 		public void CrossFade(string animation)
 		{
-			playing = animation;
+			Begin(animation);
 		}
 
 		public bool Play(string animation)
 		{
-			playing = animation;
+			running = running.Contains("|" + animation + "|") ? "|" + animation + "|" : "|";
+			Begin(animation);
 			return true;
+		}
+
+		private void Begin(string animation)
+		{
+			if (!running.Contains("|" + animation + "|"))
+			{
+				running += animation + "|";
+				starts++;
+			}
+			playing = animation;
 		}
 
 		public bool IsPlaying(string name)
