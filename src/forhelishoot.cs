@@ -30,7 +30,7 @@ public class forhelishoot : MonoBehaviour
 			timer -= Time.deltaTime;
 			if(timer <= 0)
 			{
-				GameObject nm = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
+				Instantiate(muzzle,shootpoint.transform.position,transform.rotation);
 				Rigidbody instantiatedproj = Instantiate(bullet,shootpoint.transform.position,transform.rotation) as Rigidbody;
 				// Launch speed is 220 along this object's forward axis, not the shoot point's.
 				instantiatedproj.velocity = transform.TransformDirection(new Vector3 (0, 0, speed));

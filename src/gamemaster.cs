@@ -31,7 +31,7 @@ public class gamemaster : MonoBehaviour
 		
 		for(int i =0; i < 2; i ++)
 		{
-			GameObject bumper = Instantiate(Soldier1, spawnpoints[i].transform.position,spawnpoints[i].transform.rotation) as GameObject;
+			Instantiate(Soldier1, spawnpoints[i].transform.position,spawnpoints[i].transform.rotation);
 		}
 		spawnpoints1 = new GameObject[2];
 		for(int i =0; i < 2; i ++)
@@ -45,7 +45,7 @@ public class gamemaster : MonoBehaviour
 		
 		for(int i =0; i < 2; i ++)
 		{
-			GameObject bumper = Instantiate(Soldier2, spawnpoints1[i].transform.position,spawnpoints1[i].transform.rotation) as GameObject;
+			Instantiate(Soldier2, spawnpoints1[i].transform.position,spawnpoints1[i].transform.rotation);
 		}
 
 		spawnpoints2 = new GameObject[2];
@@ -60,7 +60,7 @@ public class gamemaster : MonoBehaviour
 		
 		for(int i =0; i < 2; i ++)
 		{
-			GameObject bumper = Instantiate(Soldier3, spawnpoints2[i].transform.position,spawnpoints2[i].transform.rotation) as GameObject;
+			Instantiate(Soldier3, spawnpoints2[i].transform.position,spawnpoints2[i].transform.rotation);
 		}
 		// Scene indexes other than 1 to 3 leave totalStages at its inspector value.
 		if(Application.loadedLevel ==1)

@@ -137,7 +137,7 @@ public class helimov2 : MonoBehaviour {
 			// GameScore plus 100.
 			if(toggle == true) 
 			{
-				GameObject nm = Instantiate (muzzle,heliexp.transform.position,transform.rotation)as GameObject;
+				Instantiate (muzzle,heliexp.transform.position,transform.rotation);
 
 				score1.GetComponent<score>().count++;
 				score2.GetComponent<score>().GameScore += 100;

@@ -105,7 +105,7 @@ public class helimov3 : MonoBehaviour
 			Destroy (gameObject,1);
 			if(toggle == true) 
 			{
-				GameObject nm = Instantiate (muzzle,heliexp.transform.position,transform.rotation)as GameObject;
+				Instantiate (muzzle,heliexp.transform.position,transform.rotation);
 				score1.GetComponent<score>().count++;
 				score2.GetComponent<score>().GameScore += 100;
 				toggle = false;

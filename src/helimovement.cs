@@ -92,7 +92,7 @@ public class helimovement : MonoBehaviour {
         if (distance5 < 2 && !exploded)
         {
             exploded = true;
-            GameObject nm = Instantiate(muzzle, heliexp.transform.position, transform.rotation) as GameObject;
+            Instantiate(muzzle, heliexp.transform.position, transform.rotation);
             Destroy(gameObject, 1);
         }
         if (movetowards == 1) 

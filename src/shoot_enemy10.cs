@@ -30,7 +30,7 @@ public class shoot_enemy10 : MonoBehaviour
 			timer -= Time.deltaTime;
 		if(timer <= 0)
 		{
-			GameObject muzzleburst = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
+			Instantiate(muzzle,shootpoint.transform.position,transform.rotation);
 			Rigidbody instantiatedprojectile = Instantiate(bullet,shootpoint.transform.position,transform.rotation)as Rigidbody;
 			// Speed is 100 units/s along this object's forward, not the shootpoint's.
 			instantiatedprojectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));

@@ -27,7 +27,7 @@ public class shoot_enemy16 : MonoBehaviour {
 			{
 			// Muzzle flash and bullet spawn at the same shootpoint, so the flash lines up with the
 			// projectile.
-			GameObject tempMuzzle = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
+			Instantiate(muzzle,shootpoint.transform.position,transform.rotation);
 			Rigidbody clone; 
 			clone = Instantiate (bullet, shootpoint.transform.position, transform.rotation)as Rigidbody;
 

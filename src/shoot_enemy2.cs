@@ -26,7 +26,7 @@ public class shoot_enemy2 : MonoBehaviour {
 			if(timer<=0)
 			{
 
-			GameObject tempMuzzle = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
+			Instantiate(muzzle,shootpoint.transform.position,transform.rotation);
 			Rigidbody clone; 
 			// The bullet takes the shootpoint's rotation, but its velocity still comes from this
 			// object's facing.

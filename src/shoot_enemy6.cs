@@ -24,7 +24,7 @@ public class shoot_enemy6 : MonoBehaviour {
 		{timer=timer-Time.deltaTime;
 			if(timer<=0)
 			{
-			GameObject tempMuzzle = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
+			Instantiate(muzzle,shootpoint.transform.position,transform.rotation);
 			Rigidbody clone; 
 			clone = Instantiate (bullet, shootpoint.transform.position, transform.rotation)as Rigidbody;
 

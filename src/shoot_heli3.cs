@@ -30,10 +30,10 @@ public class shoot_heli3 : MonoBehaviour {
 		{
 			timer=timer-Time.deltaTime;
 			if(timer<=0)
-			{GameObject tempMuzzle = Instantiate(muzzle,shootpoint.transform.position,transform.rotation)as GameObject;
-			GameObject tempMuzzle1 = Instantiate(muzzle,shootpoint1.transform.position,transform.rotation)as GameObject;
-			GameObject tempMuzzle2 = Instantiate(muzzle,shootpoint2.transform.position,transform.rotation)as GameObject;
-				GameObject tempMuzzle3 = Instantiate(muzzle,shootpoint3.transform.position,transform.rotation)as GameObject;
+			{Instantiate(muzzle,shootpoint.transform.position,transform.rotation);
+			Instantiate(muzzle,shootpoint1.transform.position,transform.rotation);
+			Instantiate(muzzle,shootpoint2.transform.position,transform.rotation);
+				Instantiate(muzzle,shootpoint3.transform.position,transform.rotation);
 			Rigidbody clone; 
 			clone = Instantiate (bullet, transform.position, transform.rotation)as Rigidbody;
 

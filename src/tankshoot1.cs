@@ -30,7 +30,7 @@ public class tankshoot1 : MonoBehaviour {
 			if(timer <= 0)
 			{
 				
-				GameObject thisTrail = Instantiate(muzzle, shootpoint2.transform.position, transform.rotation) as GameObject;
+				Instantiate(muzzle, shootpoint2.transform.position, transform.rotation);
 				
 				Rigidbody thisBullet = Instantiate(bullet, shootpoint.transform.position, shootpoint.transform.rotation) as Rigidbody;
 		    	// Speed is applied along this object's forward axis, not the shoot point's, so the

@@ -28,7 +28,7 @@ public class tankshoot2 : MonoBehaviour {
 			timer -= Time.deltaTime;
 			if(timer <= 0)
 			{
-				GameObject thisTrail = Instantiate(muzzle, shootpoint.transform.position, shootpoint.transform.rotation) as GameObject;
+				Instantiate(muzzle, shootpoint.transform.position, shootpoint.transform.rotation);
 				
 				// The effect spawns at tank2shootp and the shell at tank2shootp2, the reverse of
 				// tankshoot1's order.

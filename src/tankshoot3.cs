@@ -31,7 +31,7 @@ public class tankshoot3 : MonoBehaviour {
 			timer -= Time.deltaTime;
 			if(timer <= 0)
 			{
-				GameObject thisTrail = Instantiate(muzzle, shootpoint2.transform.position, shootpoint2.transform.rotation) as GameObject;
+				Instantiate(muzzle, shootpoint2.transform.position, shootpoint2.transform.rotation);
 				
 				Rigidbody thisBullet = Instantiate(bullet, shootpoint.transform.position, shootpoint.transform.rotation) as Rigidbody;
 		    	thisBullet.velocity = transform.TransformDirection(new Vector3(0,0,speed));
