@@ -236,7 +236,7 @@ public class LevelComplete : MonoBehaviour
                 }
             }
 
-            GUI.Label(LevelScoreLabR, "Mission Stats\n\n" + "Experience:  " + LScore + "", LevelScoreLab);
+            GUI.Label(LevelScoreLabR, "Mission Stats\n\n" + "Experience:  " + LScore, LevelScoreLab);
 
             // The total label below reads PlayerPrefs after this call, so it already includes this
             // mission's experience.
@@ -246,7 +246,7 @@ public class LevelComplete : MonoBehaviour
                 tog = true;
             }
 
-            GUI.Label(TotalScoreR, "Total Experience:  " + PlayerPrefs.GetInt("TotalExperience") + "", TotalScore);
+            GUI.Label(TotalScoreR, "Total Experience:  " + PlayerPrefs.GetInt("TotalExperience"), TotalScore);
           
         }
 

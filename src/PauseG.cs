@@ -129,27 +129,27 @@ public class PauseG : MonoBehaviour
                 // description.
                 if (Application.loadedLevelName == "1")
                 {
-                    GUI.Box(MissionDescR, "Mission: 01 Objective\n\n" + M1Brief + string.Empty, MissionDesc);
+                    GUI.Box(MissionDescR, "Mission: 01 Objective\n\n" + M1Brief, MissionDesc);
                 }
 
                 if (Application.loadedLevelName == "2")
                 {
-                    GUI.Box(MissionDescR, "Mission: 02 Objective\n\n" + M2Brief + string.Empty, MissionDesc);
+                    GUI.Box(MissionDescR, "Mission: 02 Objective\n\n" + M2Brief, MissionDesc);
                 }
 
                 if (Application.loadedLevelName == "3")
                 {
-                    GUI.Box(MissionDescR, "Mission: 03 Objective\n\n" + M3Brief + string.Empty, MissionDesc);
+                    GUI.Box(MissionDescR, "Mission: 03 Objective\n\n" + M3Brief, MissionDesc);
                 }
 
                 if (Application.loadedLevelName == "4")
                 {
-                    GUI.Box(MissionDescR, "Mission: 04 Objective\n\n" + M4Brief + string.Empty, MissionDesc);
+                    GUI.Box(MissionDescR, "Mission: 04 Objective\n\n" + M4Brief, MissionDesc);
                 }
 
                 if (Application.loadedLevelName == "5")
                 {
-                    GUI.Box(MissionDescR, "Mission: 05 Objective\n\n" + M5Brief + string.Empty, MissionDesc);
+                    GUI.Box(MissionDescR, "Mission: 05 Objective\n\n" + M5Brief, MissionDesc);
                 }
 			}
 		}

@@ -152,7 +152,7 @@ public class score : MonoBehaviour
 	// starts the countdown.
 	if(Application.loadedLevel ==2)
 	{
-			GUI.Box(counter, "Soldiers "+ Mathf.RoundToInt(count) + "/6",countBGR);		
+			GUI.Box(counter, "Soldiers "+ count + "/6",countBGR);		
 			if(GameScore == 600)
 			{
 				timer -= Time.deltaTime;
@@ -168,7 +168,7 @@ public class score : MonoBehaviour
 	}
 	if(Application.loadedLevel ==3)
 	{
-			GUI.Box(counter, "Soldiers "+ Mathf.RoundToInt(count) + "/12",countBGR);		
+			GUI.Box(counter, "Soldiers "+ count + "/12",countBGR);		
 			if(GameScore == 1200)
 			{
 				timer -= Time.deltaTime;
@@ -181,7 +181,7 @@ public class score : MonoBehaviour
 	}
 	if(Application.loadedLevel ==4)
 	{
-			GUI.Box(counter, "Soldiers "+ Mathf.RoundToInt(count) + "/20",countBGR);		
+			GUI.Box(counter, "Soldiers "+ count + "/20",countBGR);		
 			if(GameScore == 2000)
 			{
 				timer -= Time.deltaTime;
@@ -194,7 +194,7 @@ public class score : MonoBehaviour
 	}
 	if(Application.loadedLevel ==5)
 	{
-			GUI.Box(counter, "Soldiers "+ Mathf.RoundToInt(count) + "/25",countBGR);		
+			GUI.Box(counter, "Soldiers "+ count + "/25",countBGR);		
 			if(GameScore == 2500)
 			{
 				timer -= Time.deltaTime;

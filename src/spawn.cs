@@ -6,7 +6,7 @@ public class spawn : MonoBehaviour {
 	void Start () {
 		// A single Marine is spawned once, at this object's pose, from a prefab under a Resources
 		// folder.
-		Instantiate((GameObject)Resources.Load("_prefabs/Marine",typeof(GameObject)),transform.position,transform.rotation);
+		Instantiate(Resources.Load("_prefabs/Marine",typeof(GameObject)),transform.position,transform.rotation);
 	}
 	
 	// Update is called once per frame
