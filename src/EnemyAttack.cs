@@ -29,7 +29,7 @@ public class EnemyAttack : RAINAction
 	public override ActionResult Execute(AI ai)
 	{
          // Toggles on every tick; always reports success so the tree proceeds.
-         Muzz.gameObject.GetComponent<Attacking>().AttackToggle();
+         Muzz.GetComponent<Attacking>().AttackToggle();
    
 		return ActionResult.SUCCESS;
 	}

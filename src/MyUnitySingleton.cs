@@ -32,8 +32,8 @@ public class MyUnitySingleton : MonoBehaviour
     {
         // The surviving instance plays only if its source is not already playing, so the music
         // does not restart.
-        if (!GetComponent<AudioSource>().audio.isPlaying)
-            GetComponent<AudioSource>().audio.Play();
+        if (!GetComponent<AudioSource>().isPlaying)
+            GetComponent<AudioSource>().Play();
     }
 
     void Update()

@@ -103,7 +103,7 @@ public class PauseG : MonoBehaviour
 				{
                     // Reactivate only if the object was disabled, then restore time before
                     // clearing the flag.
-                    if (control != null && !control.gameObject.activeInHierarchy)
+                    if (control != null && !control.activeInHierarchy)
                     {
                         control.SetActive(true);
                     }
