@@ -5,11 +5,11 @@ public class clickToHideBanner : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Start throws unless the scene has AdmobVNTISObject with AdmobVNTIS.
-		x = (AdmobVNTIS ) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"); 
+		admob = (AdmobVNTIS ) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS"); 
 	}
 	
-	private AdmobVNTIS  x;
+	private AdmobVNTIS  admob;
 	void OnMouseDown(){
-		x.hideBanner();
+		admob.hideBanner();
 	}
 }

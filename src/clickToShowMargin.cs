@@ -6,11 +6,11 @@ public class clickToShowMargin : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Start throws unless the scene has AdmobVNTISObject with AdmobVNTIS.
-		x = (AdmobVNTIS ) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+		admob = (AdmobVNTIS ) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 	}
 	
-	private AdmobVNTIS  x; 
+	private AdmobVNTIS  admob; 
 	void OnMouseDown () {
-		x.setMargins(0.3f,0.3f);
+		admob.setMargins(0.3f,0.3f);
 	}
 }

@@ -4,14 +4,14 @@ public class clickToShowRules : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		x = (AdmobVNTIS ) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+		admob = (AdmobVNTIS ) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 	}
 	
-	private AdmobVNTIS  x; 
+	private AdmobVNTIS  admob; 
 	void OnMouseDown () {
 		
 		// The count 2 matches the two rules in the array.
-		x.setRules( new AdmobVNTIS.Rules[] {AdmobVNTIS.Rules.ALIGN_PARENT_LEFT , AdmobVNTIS.Rules.CENTER_VERTICAL } , 2 );
+		admob.setRules( new AdmobVNTIS.Rules[] {AdmobVNTIS.Rules.ALIGN_PARENT_LEFT , AdmobVNTIS.Rules.CENTER_VERTICAL } , 2 );
 		
 
 	}
