@@ -13,5 +13,3 @@ public enum WeaponType {Projectile, Raycast, Beam}
 public enum BulletHoleSystem {Tag, Material, Physic_Material}
 
 #endregion
-
-internal class m {}
