@@ -5,7 +5,7 @@ using RAIN.Core;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 18, 19 and 21: the AI-kit soldiers, AnimFollow's box and the touch test.</summary>
+/// <summary>The AI-kit soldiers, AnimFollow's box and the touch test.</summary>
 public class AIKitTests : EngineTest
 {
 	/// <summary>A soldier rig with its gun as a child, the pause flag's holder and the player; the tree's actions run on the rig's AI.</summary>

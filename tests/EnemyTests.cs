@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 to 13: foot soldiers, their fire, helicopters, tanks, spawning and effects.</summary>
+/// <summary>Foot soldiers, their fire, helicopters, tanks, spawning and effects.</summary>
 public class EnemyTests : EngineTest
 {
 	/// <summary>The one static hit flag that a script's shooter reads.</summary>

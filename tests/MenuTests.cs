@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 3: the main menu, the mission selection and the intro fly-throughs.</summary>
+/// <summary>The main menu, the mission selection and the intro fly-throughs.</summary>
 public class MenuTests : EngineTest
 {
 	public MenuTests()

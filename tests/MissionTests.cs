@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 4 to 7: the HUD with its pause, exit prompt and completion panel, the timer, health and the failed screen.</summary>
+/// <summary>The HUD with its pause, exit prompt and completion panel, the timer, health and the failed screen.</summary>
 public class MissionTests : EngineTest
 {
 	public MissionTests()

@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 14 to 17 and 20: the pause menu, mission complete, the quit dialog, music and ads, in missions "1" to "5".</summary>
+/// <summary>The pause menu, mission complete, the quit dialog, music and ads, in missions "1" to "5".</summary>
 public class ScreenTests : EngineTest
 {
 	public ScreenTests()
